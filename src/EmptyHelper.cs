@@ -1,0 +1,9 @@
+/// <summary>
+/// Has no state or behaviour beyond a parameterless constructor.
+/// </summary>
+internal class EmptyHelper
+{
+	public EmptyHelper()
+	{
+	}
+}
