@@ -17,13 +17,13 @@ public class Weapon : MonoBehaviour
     public GameObject greenEffect;
     public GameObject redEffect;
 
-    Main gs;
+    Main main;
 
     public UI2DSprite laserSprite;
 
     void Awake()
     {
-        gs = Main.Instance;
+        main = Main.Instance;
     }
 
     // Use this for initialization
