@@ -126,7 +126,7 @@ public class Main : MonoBehaviour
     }
 
     /// <summary>
-    /// Index i must be valid in levels, and that level needs a Weapon component. Time.timeScale is
+    /// levelIndex must be valid in levels, and that level needs a Weapon component. Time.timeScale is
     /// reset to 1 here.
     /// </summary>
     public void LoadLevel(int levelIndex)
